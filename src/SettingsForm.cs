@@ -354,8 +354,9 @@ namespace WelleRia
 
                 Common.XMLUtility.SetParameterValue(sXMLPath, "Password", Common.CryptUtility.Encrypt(txtPassword.Text, "sps"));
 
-                string sRefresh = txtRefresh.Text;
-                // An empty box is saved as "0", which LoadConfig reads back as auto refresh off.
+                // An unchecked box, or an empty seconds box, is saved as "0", which LoadConfig reads
+                // back as auto refresh off.
+                string sRefresh = (chkRefresh.Checked ? txtRefresh.Text : "0");
                 if (sRefresh.Length == 0) sRefresh = "0";
                 Common.XMLUtility.SetParameterValue(sXMLPath, "Refresh", sRefresh);
 
