@@ -244,6 +244,7 @@ namespace WelleRia
             this.cbListViewCombo.SelectedValueChanged += new System.EventHandler(this.cbListViewCombo_SelectedValueChanged);
             this.cbListViewCombo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbListViewCombo_KeyPress);
             this.cbListViewCombo.Leave += new System.EventHandler(this.cbListViewCombo_Leave);
+            this.cbListViewCombo.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.cbListViewCombo_PreviewKeyDown);
             // 
             // btnIn
             // 

@@ -480,9 +480,17 @@ namespace WelleRia
                     cbListViewCombo.Visible = false;
                     break;
                 case '\r':
+                    lvItem.Text = cbListViewCombo.Text;
                     cbListViewCombo.Visible = false;
                     break;
             }
+        }
+
+        private void cbListViewCombo_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            // While the combo is shown, Escape is taken by cbListViewCombo_KeyPress instead of the
+            // form's Cancel button.
+            e.IsInputKey = (e.KeyCode == Keys.Escape && cbListViewCombo.Visible);
         }
 
         private void lvUsers_MouseUp(object sender, MouseEventArgs e)
