@@ -55,7 +55,6 @@ namespace WelleRia
             this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = "ביטול";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // LicenseForm
             // 

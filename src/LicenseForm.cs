@@ -29,10 +29,5 @@ namespace WelleRia
             new Common.RegUtility().Write("license key", sKey);
             this.Close();
         }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
     }
 }
