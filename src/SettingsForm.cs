@@ -98,6 +98,7 @@ namespace WelleRia
             DialogResult dialogResult = form.ShowDialog();
             // The text is copied back even on Cancel; callers use it only when the result is OK.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
