@@ -178,7 +178,8 @@ namespace WelleRia
                 return;
             }
 
-            SaveConfig();
+            // A failed save shows its error and keeps the dialog open.
+            if (!SaveConfig()) return;
             this.Close();
         }
 
@@ -417,8 +418,9 @@ namespace WelleRia
                 return true;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }

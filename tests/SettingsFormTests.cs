@@ -212,6 +212,13 @@ namespace Tests
             form = Open();
             Assert.Equal(new[] { Path.Combine(sDir, "in"), Path.Combine(sDir, "out"), "סוד1", "45", "2", "4" }, new[] { "txtIn", "txtOut", "txtPassword", "txtRefresh", "txtFromPage", "txtToPage" }.Select(s => Text(form, s)));
             Assert.True(new[] { "chkRefresh", "chkAllow", "rdoFromPage", "rdoToPage", "rdoPart", "chkThumbnails", "chkShowMsg", "chkLog" }.All(s => Checked(form, s)));
+
+            // An input folder that cannot be made: the error is shown and the dialog stays open.
+            File.WriteAllText(Path.Combine(sDir, "file"), "");
+            Get<TextBox>(form, "txtIn").Text = Path.Combine(sDir, "file", "in");
+            Answer(() => Click(form, "btnOK"), Press(DialogResult.OK));
+            Assert.Single(lstMessages);
+            Assert.True(form.Visible);
         }
 
         [Fact]
