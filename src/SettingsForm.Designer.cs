@@ -24,7 +24,7 @@ namespace WelleRia
             this.txtFolders = new System.Windows.Forms.TextBox();
             this.lblFolders = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.btnUpdateFolder = new System.Windows.Forms.Button();
+            this.btnUpdateLicense = new System.Windows.Forms.Button();
             this.btnDeleteFolder = new System.Windows.Forms.Button();
             this.btnAddFolder = new System.Windows.Forms.Button();
             this.lblUsers = new System.Windows.Forms.Label();
@@ -144,15 +144,15 @@ namespace WelleRia
             this.label5.TabIndex = 8;
             this.label5.Text = "רשימת תיקיות:";
             // 
-            // btnUpdateFolder
+            // btnUpdateLicense
             // 
-            this.btnUpdateFolder.Location = new System.Drawing.Point(349, 132);
-            this.btnUpdateFolder.Name = "btnUpdateFolder";
-            this.btnUpdateFolder.Size = new System.Drawing.Size(90, 23);
-            this.btnUpdateFolder.TabIndex = 10;
-            this.btnUpdateFolder.Text = "עדכן רישיון";
-            this.btnUpdateFolder.UseVisualStyleBackColor = true;
-            this.btnUpdateFolder.Click += new System.EventHandler(this.btnUpdateFolder_Click);
+            this.btnUpdateLicense.Location = new System.Drawing.Point(349, 132);
+            this.btnUpdateLicense.Name = "btnUpdateLicense";
+            this.btnUpdateLicense.Size = new System.Drawing.Size(90, 23);
+            this.btnUpdateLicense.TabIndex = 10;
+            this.btnUpdateLicense.Text = "עדכן רישיון";
+            this.btnUpdateLicense.UseVisualStyleBackColor = true;
+            this.btnUpdateLicense.Click += new System.EventHandler(this.btnUpdateLicense_Click);
             // 
             // btnDeleteFolder
             // 
@@ -350,7 +350,7 @@ namespace WelleRia
             this.tabPage2.Controls.Add(this.cbListViewCombo);
             this.tabPage2.Controls.Add(this.label5);
             this.tabPage2.Controls.Add(this.lvUsers);
-            this.tabPage2.Controls.Add(this.btnUpdateFolder);
+            this.tabPage2.Controls.Add(this.btnUpdateLicense);
             this.tabPage2.Controls.Add(this.btnDeleteFolder);
             this.tabPage2.Controls.Add(this.btnAddFolder);
             this.tabPage2.Controls.Add(this.lblUsers);
@@ -596,7 +596,7 @@ namespace WelleRia
         private System.Windows.Forms.TextBox txtFolders;
         private System.Windows.Forms.Label lblFolders;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Button btnUpdateFolder;
+        private System.Windows.Forms.Button btnUpdateLicense;
         private System.Windows.Forms.Button btnDeleteFolder;
         private System.Windows.Forms.Button btnAddFolder;
         private System.Windows.Forms.Label lblUsers;

@@ -567,7 +567,7 @@ namespace WelleRia
             cbListViewCombo.Items.Remove(sFolder);
         }
 
-        private void btnUpdateFolder_Click(object sender, EventArgs e)
+        private void btnUpdateLicense_Click(object sender, EventArgs e)
         {
             var licenseForm = new LicenseForm();
             licenseForm.ShowDialog(this);

@@ -406,12 +406,12 @@ namespace Tests
             SettingsForm form = Open();
             string sKey = reg.Read("license key");
 
-            Answer(() => Click(form, "btnUpdateFolder"), Type(Changed(sKey)), Press(DialogResult.OK), Press(DialogResult.Cancel));
+            Answer(() => Click(form, "btnUpdateLicense"), Type(Changed(sKey)), Press(DialogResult.OK), Press(DialogResult.Cancel));
             Assert.Equal(sKey, reg.Read("license key"));
             Assert.Single(lstMessages);
 
             reg.Write("license key", Changed(sKey));
-            Answer(() => Click(form, "btnUpdateFolder"), Type(" " + sKey + " "));
+            Answer(() => Click(form, "btnUpdateLicense"), Type(" " + sKey + " "));
             Assert.Equal(sKey, reg.Read("license key"));
             Assert.Equal("5", Text(Open(), "txtFolders"));
         }
