@@ -294,13 +294,13 @@ namespace WelleRia
                 lvUsers.View = View.Details;
                 lvUsers.FullRowSelect = true;
 
-                ColumnHeader locFldr = new ColumnHeader();
-                locFldr.Text = "תיקיה";
-                lvUsers.Columns.Add(locFldr);
+                ColumnHeader colFolder = new ColumnHeader();
+                colFolder.Text = "תיקיה";
+                lvUsers.Columns.Add(colFolder);
 
-                ColumnHeader locFile = new ColumnHeader();
-                locFile.Text = "שם משתמש";
-                lvUsers.Columns.Add(locFile);
+                ColumnHeader colUser = new ColumnHeader();
+                colUser.Text = "שם משתמש";
+                lvUsers.Columns.Add(colUser);
 
 
                 foreach (ColumnHeader col in lvUsers.Columns)
@@ -406,12 +406,12 @@ namespace WelleRia
                 Common.XMLUtility.ClearFolders(sXMLPath);
                 for (int i = 0; i < lstFolders.Items.Count; i++)
                 {
-                    string strFile = lstFolders.Items[i].ToString();
+                    string sFolder = lstFolders.Items[i].ToString();
 
-                    Common.XMLUtility.AppendFolder(sXMLPath, strFile);
+                    Common.XMLUtility.AppendFolder(sXMLPath, sFolder);
                     // Each folder also gets a subdirectory under the input folder, but only when
                     // an input folder is set.
-                    var folderPath = System.IO.Path.Combine(txtIn.Text, strFile);
+                    var folderPath = System.IO.Path.Combine(txtIn.Text, sFolder);
                     if (txtIn.Text.Length > 0 && !System.IO.Directory.Exists(folderPath)) System.IO.Directory.CreateDirectory(folderPath);
                 }
 
