@@ -130,7 +130,7 @@ namespace WelleRia
         {
             // Comparison uses the current culture and ignores case, so "Inbox" and "INBOX" count
             // as the same folder.
-            if (lstFolders.Items.Cast<string>().ToList().Contains(sFolderName, StringComparer.CurrentCultureIgnoreCase))
+            if (lstFolders.Items.Cast<string>().Contains(sFolderName, StringComparer.CurrentCultureIgnoreCase))
                 return true;
 
             return false;
